@@ -37,7 +37,6 @@ public class AudioSource : Component { public AudioClip clip; public bool isPlay
 public enum Color { white, yellow }
 public static class Vector3Names { extension(Vector3) { public static Vector3 forward => Vector3.UnitZ; } }
 public static class Random { public static float Range(float min, float max) => min + (max - min) * System.Random.Shared.NextSingle(); }
-public static class Time { public static float deltaTime = 0.02f; }
 public static class Debug { public static void Log(object message) => System.Console.WriteLine(message); }
 public static class LayerMask { public static int NameToLayer(string layerName) => layerName == "Character" ? 8 : -1; }
 namespace SceneManagement { public static class SceneManager { public static string loadedScene; public static void LoadScene(string sceneName) => loadedScene = sceneName; } }

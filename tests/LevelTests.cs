@@ -7,7 +7,7 @@ public class LevelTests : Level
     public void HazardDrivesForwardUntilAnObstacle()
     {
         Frame(20);
-        Assert.InRange(Now.hazard.Value.Z, 2 * Time.deltaTime, 4 * Time.deltaTime);
+        Assert.InRange(Now.hazard.Value.Z, 2, 4);
         Trigger("Hazard", "Player");
         Assert.NotNull(Now.hazard);
         Trigger("Hazard", "Rock");
