@@ -17,9 +17,8 @@ public class IAMovement : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 force = Vector3.forward * speed;
         // Velocity is overwritten every frame, so collisions never change the course.
-        myRigidbody.velocity = force;
+        myRigidbody.velocity = Vector3.forward * speed;
     }
 
     private void OnTriggerEnter(Collider other)
